@@ -48,7 +48,7 @@ public class JobTests
         Assert.Equal("sprite 4", Shown("termo"));
     }
 
-    // Job 1: each method opens its flower panel, each flower closes it, opens Panel1 and sets k.
+    // Each method opens its flower panel, each flower closes it, opens Panel1 and sets k.
     [Theory]
     [InlineData("_anim_panel", "Panel Fleur classique", "dc", "_anim_panel_lavande", "11")]
     [InlineData("_anim_panel", "Panel Fleur classique", "dc", "_anim_panel_baie", "55")]
@@ -73,7 +73,6 @@ public class JobTests
         Assert.Equal(Success(litres), FinalText());
     }
 
-    // Job 2.
     [Theory]
     [InlineData("distillation1", "Button_on_10", "sprite 0", "5.5")]
     [InlineData("distillation2", "Button_on_20", "sprite 1", "6")]
@@ -89,7 +88,7 @@ public class JobTests
         Assert.Equal(Success(litres), FinalText());
     }
 
-    // Job 3: only 100° passes the result.
+    // Only 100° passes the result.
     [Theory]
     [InlineData("termos1", "Button_on_term_0", "sprite 0", false)]
     [InlineData("termos2", "Button_on_term_90", "sprite 3", false)]
@@ -105,7 +104,7 @@ public class JobTests
         Assert.Equal(passes, FinalText() != Failure);
     }
 
-    // Job 4: each res adds its own amount; the thermostat is left untouched.
+    // Each res adds its own amount; the thermostat is left untouched.
     [Theory]
     [InlineData("res1", "55")]
     [InlineData("res2", "100")]
@@ -121,7 +120,7 @@ public class JobTests
         Assert.All(Buttons, button => Assert.True(Playing(button, "p1_out"), button));
     }
 
-    // Job 5: the "1" copy from the main menu, the other once an amount is picked.
+    // Help opens the "1" copy from the main menu, the other once an amount is picked.
     [Theory]
     [InlineData("help_Alambic", "help_al_out", "help_al_in", "help_al_out")]
     [InlineData("help_solvant", "help_solvant_out", "help_solv_in", "pp_out")]
@@ -145,7 +144,7 @@ public class JobTests
         Assert.True(Playing("Panel1", "p1_in"));
     }
 
-    // Job 6: every way back closes its panel and needs a new amount before a result.
+    // Every way back closes its panel and needs a new amount before a result.
     [Theory]
     [InlineData("_anim_menu", "Panel res", "res_out")]
     [InlineData("_anim_menu1", "Panel Fleur classique", "dc_out")]
@@ -166,7 +165,6 @@ public class JobTests
         Assert.True(Playing("Panel res", "res_in"));
     }
 
-    // Job 7.
     [Fact]
     public void CreditsOpenAndClose()
     {
@@ -179,7 +177,6 @@ public class JobTests
         Assert.True(Playing("Panel credit", "pp_out"));
     }
 
-    // Job 8.
     [Fact]
     public void SecondBehaviourPlaysThePanel2Clip()
     {
@@ -187,7 +184,6 @@ public class JobTests
         Assert.True(Playing("Panel2", "New Animation2"));
     }
 
-    // Job 9.
     [Fact]
     public void CounterShowsItsSpriteOnTheNextFrame()
     {
