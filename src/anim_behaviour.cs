@@ -33,13 +33,13 @@ public class anim_behaviour : MonoBehaviour
     /// </summary>
     int i;
     /// <summary>
-    /// k is the yield factor set by the flower choice. The res methods multiply it with the
+    /// The yield factor set by the flower choice. The res methods multiply it with the
     /// amounts, so it must be set before a result is shown.
     /// </summary>
-    float k;
+    float yield_factor;
     /// <summary>
     /// v is the amount added by the res method that was called. It is added to n before multiplying
-    /// by k.
+    /// by yield_factor.
     /// </summary>
     float v;
     public GameObject Text_final;
@@ -264,55 +264,55 @@ public class anim_behaviour : MonoBehaviour
         // Flower yield factors: lavender 0.01, berry 0.05, rose 0.0002 and orange 0.001 for the
         // still. For solvent they are rose 0.001, tube 0.0005 and orange 0.0012. For CO2 they are
         // jasmine 0.02 and berry 0.06.
-        k = 0.01f;  /// la variable k découpe l'animation, via les fonctions res qui permettent de renvoyer les bonnes infos a l'user en fin de distillation
+        yield_factor = 0.01f;  /// la variable yield_factor découpe l'animation, via les fonctions res qui permettent de renvoyer les bonnes infos a l'user en fin de distillation
         GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel_baie()
     {
-        k = 0.05f;
+        yield_factor = 0.05f;
         GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel_rose()
     {
-        k = 0.0002f;
+        yield_factor = 0.0002f;
         GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel_orang()
     {
-        k = 0.001f;
+        yield_factor = 0.001f;
         GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel2_rose()
     {
-        k = 0.001f;
+        yield_factor = 0.001f;
         GameObject.Find("Panel Fleur Par Solvant").GetComponent<Animation>().Play("dps_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel2_tube()
     {
-        k = 0.0005f;
+        yield_factor = 0.0005f;
         GameObject.Find("Panel Fleur Par Solvant").GetComponent<Animation>().Play("dps_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel2_orang()
     {
-        k = 0.0012f;
+        yield_factor = 0.0012f;
         GameObject.Find("Panel Fleur Par Solvant").GetComponent<Animation>().Play("dps_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel3_jasmin()
     {
-        k = 0.02f;
+        yield_factor = 0.02f;
         GameObject.Find("Panel Fleur CO2").GetComponent<Animation>().Play("CO2_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
     public void _anim_panel3_baie()
     {
-        k = 0.06f;
+        yield_factor = 0.06f;
         GameObject.Find("Panel Fleur CO2").GetComponent<Animation>().Play("CO2_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_in");
     }
@@ -427,14 +427,14 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 10, v = 100 and lavender k = 0.01, the result is (10 + 100)
-            // * 0.01 = 1.1 L. With rose k = 0.0002 it is 0.022 L. The float is printed with
+            // Worked example: with n = 10, v = 100 and lavender yield_factor = 0.01, the result is (10 + 100)
+            // * 0.01 = 1.1 L. With rose yield_factor = 0.0002 it is 0.022 L. The float is printed with
             // ToString, so the decimal separator follows the current culture.
             v = 100;
             // Only exactly 100 counts as a success. 0, 90 and 110 all fall through to the failure
             // text.
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * k).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -469,11 +469,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 1000, v = 1000 and CO2 berry k = 0.06, the result is 2000 *
+            // Worked example: with n = 1000, v = 1000 and CO2 berry yield_factor = 0.06, the result is 2000 *
             // 0.06 = 120 L.
             v = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * k).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -507,11 +507,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 20, v = 20 and solvent tube k = 0.0005, the result is 40 *
+            // Worked example: with n = 20, v = 20 and solvent tube yield_factor = 0.0005, the result is 40 *
             // 0.0005 = 0.02 L.
             v = 20;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * k).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -545,11 +545,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 100, v = 1000 and orange k = 0.001, the result is 1100 *
+            // Worked example: with n = 100, v = 1000 and orange yield_factor = 0.001, the result is 1100 *
             // 0.001 = 1.1 L.
             v = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n+v)*k).ToString() +"L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n+v)*yield_factor).ToString() +"L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";

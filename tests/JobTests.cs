@@ -48,7 +48,7 @@ public class JobTests
         Assert.Equal("sprite 4", Shown("termo"));
     }
 
-    // Each method opens its flower panel, each flower closes it, opens Panel1 and sets k.
+    // Each method opens its flower panel, each flower closes it, opens Panel1 and sets the yield factor.
     [Theory]
     [InlineData("_anim_panel", "Panel Fleur classique", "dc", "_anim_panel_lavande", "11")]
     [InlineData("_anim_panel", "Panel Fleur classique", "dc", "_anim_panel_baie", "55")]
