@@ -10,11 +10,11 @@ using UnityEngine.UI;
 public class anim_behaviour : MonoBehaviour 
 {
     /// <summary>
-    /// n is the amount picked through distillation1 to distillation4 (10, 20, 100 or 1000). It is 0
+    /// The amount picked through distillation1 to distillation4 (10, 20, 100 or 1000). It is 0
     /// when nothing has been picked yet, and that value decides whether the amount buttons have to
     /// be cleared first.
     /// </summary>
-    float n;      /// définit en automatique le choix de la substance a distiller
+    float amount;      /// définit en automatique le choix de la substance a distiller
     /// <summary>
     /// a is 1 once an amount has been picked. It is 0 while the player is at the main menu. The
     /// help methods read it to choose which help panel to show, and the res methods do nothing
@@ -38,8 +38,8 @@ public class anim_behaviour : MonoBehaviour
     /// </summary>
     float yield_factor;
     /// <summary>
-    /// v is the amount added by the res method that was called. It is added to n before multiplying
-    /// by yield_factor.
+    /// v is the amount added by the res method that was called. It is added to amount
+    /// before multiplying by yield_factor.
     /// </summary>
     float v;
     public GameObject Text_final;
@@ -165,11 +165,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_out");
         }
         a = 0;
-        n = 0;
+        amount = 0;
         i = 0;
     }
     /// <summary>
-    /// These variants reset only a. n and i keep their values, so the next amount click still
+    /// These variants reset only a. amount and i keep their values, so the next amount click still
     /// clears all four buttons first.
     /// </summary>
     public void _anim_menu1()
@@ -340,7 +340,7 @@ public class anim_behaviour : MonoBehaviour
         // The first pick only slides its own button in. After that, all four buttons are sent out,
         // and then the chosen one is played in. Because Play with the default mode stops the other
         // clip on the same Animation, b1_in is the clip that stays.
-        if (n == 0)
+        if (amount == 0)
         {
             GameObject.Find("Button_on_10").GetComponent<Animation>().Play("b1_in");
         }
@@ -353,13 +353,13 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_10").GetComponent<Animation>().Play("b1_in");
         }
         // Setting a here is what makes the res methods able to show a result.
-        n = 10;
+        amount = 10;
         a = 1;
     }
     public void distillation2()
     {
         GameObject.Find("disti").GetComponent<disti>().sprt_id = 1;
-        if (n == 0)
+        if (amount == 0)
         {
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("b1_in");
         }
@@ -371,13 +371,13 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("b1_in");
         }
-        n = 20;
+        amount = 20;
         a = 1;
     }
     public void distillation3()
     {
         GameObject.Find("disti").GetComponent<disti>().sprt_id = 2;
-        if (n == 0)
+        if (amount == 0)
         {
             GameObject.Find("Button_on_100").GetComponent<Animation>().Play("b1_in");
         }
@@ -390,12 +390,12 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_100").GetComponent<Animation>().Play("b1_in");
         }
         a = 1;
-        n = 100;
+        amount = 100;
     }
     public void distillation4()
     {
         GameObject.Find("disti").GetComponent<disti>().sprt_id = 3;
-        if (n == 0)
+        if (amount == 0)
         {
             GameObject.Find("Button_on_1000").GetComponent<Animation>().Play("b1_in");
         }
@@ -407,7 +407,7 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_1000").GetComponent<Animation>().Play("b1_in");
         }
-        n = 1000;
+        amount = 1000;
         a = 1;
     }
     // Les fonctions ci dessus renvoient les variables pour la fonction distillation se trouvant dans el fichier discal
@@ -427,14 +427,14 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 10, v = 100 and lavender yield_factor = 0.01, the result is (10 + 100)
+            // Worked example: with amount = 10, v = 100 and lavender yield_factor = 0.01, the result is (10 + 100)
             // * 0.01 = 1.1 L. With rose yield_factor = 0.0002 it is 0.022 L. The float is printed with
             // ToString, so the decimal separator follows the current culture.
             v = 100;
             // Only exactly 100 counts as a success. 0, 90 and 110 all fall through to the failure
             // text.
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -469,11 +469,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 1000, v = 1000 and CO2 berry yield_factor = 0.06, the result is 2000 *
+            // Worked example: with amount = 1000, v = 1000 and CO2 berry yield_factor = 0.06, the result is 2000 *
             // 0.06 = 120 L.
             v = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -507,11 +507,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 20, v = 20 and solvent tube yield_factor = 0.0005, the result is 40 *
+            // Worked example: with amount = 20, v = 20 and solvent tube yield_factor = 0.0005, the result is 40 *
             // 0.0005 = 0.02 L.
             v = 20;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -545,11 +545,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with n = 100, v = 1000 and orange yield_factor = 0.001, the result is 1100 *
+            // Worked example: with amount = 100, v = 1000 and orange yield_factor = 0.001, the result is 1100 *
             // 0.001 = 1.1 L.
             v = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((n+v)*yield_factor).ToString() +"L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount+v)*yield_factor).ToString() +"L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
