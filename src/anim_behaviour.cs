@@ -16,11 +16,11 @@ public class anim_behaviour : MonoBehaviour
     /// </summary>
     float amount;      /// définit en automatique le choix de la substance a distiller
     /// <summary>
-    /// a is 1 once an amount has been picked. It is 0 while the player is at the main menu. The
+    /// 1 once an amount has been picked. It is 0 while the player is at the main menu. The
     /// help methods read it to choose which help panel to show, and the res methods do nothing
     /// unless it is 1.
     /// </summary>
-    int a;
+    int amount_picked;
     /// <summary>
     /// This starts at 100, so a run where the thermostat is never touched passes the temperature
     /// check in the res methods.
@@ -95,14 +95,14 @@ public class anim_behaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// With a == 0 the player is still at the main menu, so the "1" copy opens and help_CO2_out1
+    /// With amount_picked == 0 the player is still at the main menu, so the "1" copy opens and help_CO2_out1
     /// returns to the main panel. Otherwise the other copy opens and help_CO2_out returns to
     /// Panel1.
     /// </summary>
     public void help_CO2()
     {
         GameObject.Find("Principal panel").GetComponent<Animation>().Play("pp_out");
-        if (a == 0)
+        if (amount_picked == 0)
         {
             GameObject.Find("help_CO21").GetComponent<Animation>().Play("help_CO2_in");
         }
@@ -114,7 +114,7 @@ public class anim_behaviour : MonoBehaviour
     public void help_Alambic()
     {
         GameObject.Find("Principal panel").GetComponent<Animation>().Play("pp_out");
-        if (a == 0)
+        if (amount_picked == 0)
         {
             GameObject.Find("help_Alambic1").GetComponent<Animation>().Play("help_al_in");
         }
@@ -126,7 +126,7 @@ public class anim_behaviour : MonoBehaviour
     public void help_solvant()
     {
         GameObject.Find("Principal panel").GetComponent<Animation>().Play("pp_out");
-        if (a == 0)
+        if (amount_picked == 0)
         {
             GameObject.Find("help_solvant1").GetComponent<Animation>().Play("help_solv_in");
         }
@@ -164,12 +164,12 @@ public class anim_behaviour : MonoBehaviour
         {
             GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_out");
         }
-        a = 0;
+        amount_picked = 0;
         amount = 0;
         i = 0;
     }
     /// <summary>
-    /// These variants reset only a. amount and i keep their values, so the next amount click still
+    /// These variants reset only amount_picked. amount and i keep their values, so the next amount click still
     /// clears all four buttons first.
     /// </summary>
     public void _anim_menu1()
@@ -184,7 +184,7 @@ public class anim_behaviour : MonoBehaviour
         GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_out");
-        a = 0;
+        amount_picked = 0;
     }
     public void _anim_menu2()
     {
@@ -198,7 +198,7 @@ public class anim_behaviour : MonoBehaviour
         GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Panel Fleur Par Solvant").GetComponent<Animation>().Play("dps_out");
-        a = 0;
+        amount_picked = 0;
     }
     public void _anim_menu3()
     {
@@ -212,7 +212,7 @@ public class anim_behaviour : MonoBehaviour
         GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Panel Fleur CO2").GetComponent<Animation>().Play("CO2_out");
-        a = 0;
+        amount_picked = 0;
     }
     public void _anim_menu4()
     {
@@ -226,7 +226,7 @@ public class anim_behaviour : MonoBehaviour
         GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_out");
-        a = 0;
+        amount_picked = 0;
     }
     // les fonctions précédentes permettent de faire disparaitre les animations précedentes et de transiter vers le menu principal
     // seul les fonctions apres le menu principal ne peuvent etre cumulé avec la fonctrion show principal Panel
@@ -352,9 +352,9 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_10").GetComponent<Animation>().Play("b1_in");
         }
-        // Setting a here is what makes the res methods able to show a result.
+        // Setting amount_picked here is what makes the res methods able to show a result.
         amount = 10;
-        a = 1;
+        amount_picked = 1;
     }
     public void distillation2()
     {
@@ -372,7 +372,7 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("b1_in");
         }
         amount = 20;
-        a = 1;
+        amount_picked = 1;
     }
     public void distillation3()
     {
@@ -389,7 +389,7 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_20").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_100").GetComponent<Animation>().Play("b1_in");
         }
-        a = 1;
+        amount_picked = 1;
         amount = 100;
     }
     public void distillation4()
@@ -408,14 +408,14 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_1000").GetComponent<Animation>().Play("b1_in");
         }
         amount = 1000;
-        a = 1;
+        amount_picked = 1;
     }
     // Les fonctions ci dessus renvoient les variables pour la fonction distillation se trouvant dans el fichier discal
 
     public void res1() /// a partir de la on definit les resultats afficher en fin de distillation.
     {
-        // Without an amount picked (a == 0) the call is ignored and no result panel opens.
-        if (a == 1) // le a est lié a la fin de l'animation
+        // Without an amount picked (amount_picked == 0) the call is ignored and no result panel opens.
+        if (amount_picked == 1) // le amount_picked est lié a la fin de l'animation
         {
             GameObject.Find("Panel res").GetComponent<Animation>().Play("res_in");
             GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_out");
@@ -457,7 +457,7 @@ public class anim_behaviour : MonoBehaviour
     }
     public void res2()
     {
-        if (a == 1)
+        if (amount_picked == 1)
         {
             GameObject.Find("Panel res").GetComponent<Animation>().Play("res_in");
             GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_out");
@@ -495,7 +495,7 @@ public class anim_behaviour : MonoBehaviour
     }
     public void res3()
     {
-        if (a == 1)
+        if (amount_picked == 1)
         {
             GameObject.Find("Panel res").GetComponent<Animation>().Play("res_in");
             GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_out");
@@ -533,7 +533,7 @@ public class anim_behaviour : MonoBehaviour
     }
     public void res4()
     {
-        if (a == 1)
+        if (amount_picked == 1)
         {
             GameObject.Find("Panel res").GetComponent<Animation>().Play("res_in");
             GameObject.Find("Panel1").GetComponent<Animation>().Play("p1_out");
