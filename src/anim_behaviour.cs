@@ -27,11 +27,11 @@ public class anim_behaviour : MonoBehaviour
     /// </summary>
     int termosta = 100;
     /// <summary>
-    /// i records the method panel that was opened: 1 is the classic still, 2 is solvent and 3 is
+    /// The method panel that was opened: 1 is the classic still, 2 is solvent and 3 is
     /// CO2. It picks which help panel to close in _anim_menu and which one to show after a failed
     /// run. 0 means none.
     /// </summary>
-    int i;
+    int extraction_method;
     /// <summary>
     /// The yield factor set by the flower choice. The res methods multiply it with the
     /// amounts, so it must be set before a result is shown.
@@ -151,25 +151,25 @@ public class anim_behaviour : MonoBehaviour
         GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
         GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-        // Only the help panel of the method in use is closed. When i == 0, none is touched.
-        if (i == 1)
+        // Only the help panel of the method in use is closed. When extraction_method == 0, none is touched.
+        if (extraction_method == 1)
         {
             GameObject.Find("help_Alambic").GetComponent<Animation>().Play("help_al_out");
         }
-        else if (i == 2)
+        else if (extraction_method == 2)
         {
             GameObject.Find("help_solvant").GetComponent<Animation>().Play("pp_out");
         }
-        else if (i == 3)
+        else if (extraction_method == 3)
         {
             GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_out");
         }
         amount_picked = 0;
         amount = 0;
-        i = 0;
+        extraction_method = 0;
     }
     /// <summary>
-    /// These variants reset only amount_picked. amount and i keep their values, so the next amount click still
+    /// These variants reset only amount_picked. amount and extraction_method keep their values, so the next amount click still
     /// clears all four buttons first.
     /// </summary>
     public void _anim_menu1()
@@ -244,19 +244,19 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Panel Fleur classique").GetComponent<Animation>().Play("dc_in");
             // If _anim_panel1 or _anim_panel2 is called, this value is overwritten. The last
             // method chosen decides which help panel appears.
-            i = 1; //  il va servir pour le fonction _animmenu le i determine les clicks de l'utilisateur 
+            extraction_method = 1; //  il va servir pour le fonction _animmenu le extraction_method determine les clicks de l'utilisateur 
     }
     public void _anim_panel1()
     {
         GameObject.Find("Principal panel").GetComponent<Animation>().Play("pp_out");
         GameObject.Find("Panel Fleur Par Solvant").GetComponent<Animation>().Play("dps_in");
-        i = 2;
+        extraction_method = 2;
     }
     public void _anim_panel2()
     {
         GameObject.Find("Principal panel").GetComponent<Animation>().Play("pp_out");
         GameObject.Find("Panel Fleur CO2").GetComponent<Animation>().Play("CO2_in");
-        i = 3;
+        extraction_method = 3;
     }
     // les fonctions en dessous lancent les animations du panel 4 en spécifiant la plante. 
     public void _anim_panel_lavande()
@@ -438,16 +438,16 @@ public class anim_behaviour : MonoBehaviour
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
-                // When i is 0, the failure text is shown without a help panel.
-                if (i == 1)
+                // When extraction_method is 0, the failure text is shown without a help panel.
+                if (extraction_method == 1)
                 {
                     GameObject.Find("help_Alambic").GetComponent<Animation>().Play("help_al_in");
                 }
-                else if (i == 2)
+                else if (extraction_method == 2)
                 {
                     GameObject.Find("help_solvant").GetComponent<Animation>().Play("help_solv_in");
                 }
-                else if (i == 3)
+                else if (extraction_method == 3)
                 {
                     GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_in");
                 }
@@ -477,15 +477,15 @@ public class anim_behaviour : MonoBehaviour
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
-                if (i == 1)
+                if (extraction_method == 1)
                 {
                     GameObject.Find("help_Alambic").GetComponent<Animation>().Play("help_al_in");
                 }
-                else if (i == 2)
+                else if (extraction_method == 2)
                 {
                     GameObject.Find("help_solvant").GetComponent<Animation>().Play("help_solv_in");
                 }
-                else if (i == 3)
+                else if (extraction_method == 3)
                 {
                     GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_in");
                 }
@@ -515,15 +515,15 @@ public class anim_behaviour : MonoBehaviour
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
-                if (i == 1)
+                if (extraction_method == 1)
                 {
                     GameObject.Find("help_Alambic").GetComponent<Animation>().Play("help_al_in");
                 }
-                else if (i == 2)
+                else if (extraction_method == 2)
                 {
                     GameObject.Find("help_solvant").GetComponent<Animation>().Play("help_solv_in");
                 }
-                else if (i == 3)
+                else if (extraction_method == 3)
                 {
                     GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_in");
                 }
@@ -553,15 +553,15 @@ public class anim_behaviour : MonoBehaviour
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
-                if (i == 1)
+                if (extraction_method == 1)
                 {
                     GameObject.Find("help_Alambic").GetComponent<Animation>().Play("help_al_in");
                 }
-                else if (i == 2)
+                else if (extraction_method == 2)
                 {
                     GameObject.Find("help_solvant").GetComponent<Animation>().Play("help_solv_in");
                 }
-                else if (i == 3)
+                else if (extraction_method == 3)
                 {
                     GameObject.Find("help_CO2").GetComponent<Animation>().Play("help_CO2_in");
                 }
