@@ -38,10 +38,10 @@ public class anim_behaviour : MonoBehaviour
     /// </summary>
     float yield_factor;
     /// <summary>
-    /// v is the amount added by the res method that was called. It is added to amount
+    /// The amount added by the res method that was called. It is added to amount
     /// before multiplying by yield_factor.
     /// </summary>
-    float v;
+    float added_amount;
     public GameObject Text_final;
 
 
@@ -427,14 +427,14 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with amount = 10, v = 100 and lavender yield_factor = 0.01, the result is (10 + 100)
+            // Worked example: with amount = 10, added_amount = 100 and lavender yield_factor = 0.01, the result is (10 + 100)
             // * 0.01 = 1.1 L. With rose yield_factor = 0.0002 it is 0.022 L. The float is printed with
             // ToString, so the decimal separator follows the current culture.
-            v = 100;
+            added_amount = 100;
             // Only exactly 100 counts as a success. 0, 90 and 110 all fall through to the failure
             // text.
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + added_amount) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -469,11 +469,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with amount = 1000, v = 1000 and CO2 berry yield_factor = 0.06, the result is 2000 *
+            // Worked example: with amount = 1000, added_amount = 1000 and CO2 berry yield_factor = 0.06, the result is 2000 *
             // 0.06 = 120 L.
-            v = 1000;
+            added_amount = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + added_amount) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -507,11 +507,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with amount = 20, v = 20 and solvent tube yield_factor = 0.0005, the result is 40 *
+            // Worked example: with amount = 20, added_amount = 20 and solvent tube yield_factor = 0.0005, the result is 40 *
             // 0.0005 = 0.02 L.
-            v = 20;
+            added_amount = 20;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + v) * yield_factor).ToString() + "L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount + added_amount) * yield_factor).ToString() + "L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
@@ -545,11 +545,11 @@ public class anim_behaviour : MonoBehaviour
             GameObject.Find("Button_on_term_100").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_110").GetComponent<Animation>().Play("p1_out");
             GameObject.Find("Button_on_term_0").GetComponent<Animation>().Play("p1_out");
-            // Worked example: with amount = 100, v = 1000 and orange yield_factor = 0.001, the result is 1100 *
+            // Worked example: with amount = 100, added_amount = 1000 and orange yield_factor = 0.001, the result is 1100 *
             // 0.001 = 1.1 L.
-            v = 1000;
+            added_amount = 1000;
             if (termosta == 100)
-                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount+v)*yield_factor).ToString() +"L de parfum";
+                Text_final.GetComponent<Text>().text = "Bravo, tu as réussi a faire " + ((amount+added_amount)*yield_factor).ToString() +"L de parfum";
             else
             {
                 Text_final.GetComponent<Text>().text = "AIE, la température choisie ne convient pas. \nLa température nécessaire pour ce type de fleur est de 100°.";
